@@ -1,0 +1,12 @@
+using CORE.Domain.Entities;
+
+namespace CORE.Domain.Entity.Validation
+{
+    class ProfileFormValidation
+    {
+        public ProfileFormValidation()
+        {
+                
+        }
+    }
+}

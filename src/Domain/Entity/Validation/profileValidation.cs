@@ -1,0 +1,10 @@
+namespace CORE.Domain.Entity.Validation
+{
+    class profileValidation
+    {
+        public profileValidation()
+        {
+                
+        }
+    }
+}

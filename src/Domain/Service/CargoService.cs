@@ -1,0 +1,59 @@
+using CORE.Domain.Entities;
+using CORE.Domain.Interfaces.Repositories;
+using CORE.Domain.Interfaces.Services;
+using System;
+using System.Collections.Generic;
+using System.ServiceModel;
+
+namespace CORE.Domain.Service
+{
+    public class CargoService : ICargoService
+    {
+        private readonly ICargoRepository _CargoRepository;
+        public CargoService(ICargoRepository CargoRepository)
+        {
+            _CargoRepository = CargoRepository;
+        }
+
+        public Cargo GetById(int id)
+        {
+            return _CargoRepository.GetById(id);
+        }
+
+        public System.Collections.Generic.List<Cargo> Get()
+        {
+            return _CargoRepository.Get();
+        }
+
+        public System.Collections.Generic.List<Cargo> Get(Cargo Cargo)
+        {
+            return _CargoRepository.Get(Cargo);
+        }
+
+        public void Edit(Cargo Cargo)
+        {
+            Cargo.SetValueDefaultToUpdate();
+            Cargo.ValidateEdit(_CargoRepository.ValidateEdit(Cargo));
+            _CargoRepository.Edit(Cargo);
+        }
+
+        public void Delete(int Id)
+        {
+            var lojaResult = _CargoRepository.GetById(Id);
+            if (_CargoRepository.ValidateDelete(lojaResult))
+                throw new FaultException("Não é possível excluir este cargo pois existe funcionário vinculado a ele!");
+            else
+                if (lojaResult != null && lojaResult.IdCargo == Id)
+                _CargoRepository.Delete(lojaResult);
+            else
+                throw new Exception("Pendente");
+        }
+
+        public int Create(Cargo Cargo)
+        {
+            Cargo.SetValueDefaultToInsert();
+            Cargo.ValidateCreate(_CargoRepository.ValidateCreate(Cargo));
+            return _CargoRepository.Create(Cargo);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using CORE.Domain.Entities;
+using CORE.Domain.Interfaces.Repositories;
+using CORE.Domain.Interfaces.Services;
+using System;
+
+namespace CORE.Domain.Service
+{
+    public class DocumentoService : IDocumentoService
+    {
+        private readonly IDocumentoRepository _DocumentoRepository;
+        public DocumentoService(IDocumentoRepository DocumentoRepository)
+        {
+            _DocumentoRepository = DocumentoRepository;
+        }
+
+        public Documento GetById(int id)
+        {
+            return _DocumentoRepository.GetById(id);
+        }
+
+        public System.Collections.Generic.List<Documento> Get()
+        {
+            return _DocumentoRepository.Get();
+        }
+
+        public System.Collections.Generic.List<Documento> Get(Documento Documento)
+        {
+            return _DocumentoRepository.Get(Documento);
+        }
+
+        public void Edit(Documento Documento)
+        {
+            Documento.SetValueDefaultToUpdate();
+            _DocumentoRepository.Edit(Documento);
+        }
+
+        public Int32 Create(Documento Documento)
+        {
+            Documento.SetValueDefaultToInsert();
+            return _DocumentoRepository.Create(Documento);
+        }
+    }
+}

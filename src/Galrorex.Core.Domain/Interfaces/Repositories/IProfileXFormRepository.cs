@@ -1,0 +1,19 @@
+using CORE.Domain.Entities;
+using System.Collections.Generic;
+
+namespace CORE.Domain.Interfaces.Repositories
+{
+    public interface IProfileXFormRepository
+    {
+        ProfileXForm GetProfileFormById(int idProfileForm);
+        List<ProfileXForm> GetProfileForm();
+        List<ProfileXForm> GetProfileForm(ProfileXForm profileForm);
+        int Create(ProfileXForm profileForm);
+        void Edit(ProfileXForm profileForm);
+        ProfileXForm ValidateCreate(ProfileXForm profileForm);
+        ProfileXForm ValidateEdit(ProfileXForm profileForm);
+        void Delete(ProfileXForm profileForm);
+        void DisableByProfile(int id);
+
+    }
+}

@@ -1,0 +1,10 @@
+using CORE.Domain.Entities;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IConfigurationService
+    {
+        ConfigurationSystem GetConfiguration();
+        void Edit(ConfigurationSystem configuration);
+    }
+}
