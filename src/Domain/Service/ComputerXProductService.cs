@@ -45,7 +45,15 @@ namespace CORE.Domain.Service
 
         void IComputerXProductService.Delete(int id)
         {
-
+            var ComputerProductResult = _ComputerXProductRepository.GetComputerProductById(id);
+            if (ComputerProductResult != null && ComputerProductResult.IdComputerXProduct == id)
+            {
+                _ComputerXProductRepository.Delete(new List<ComputerXProduct> { ComputerProductResult });
+            }
+            else
+            {
+                throw new Exception("Pendente");
+            }
         }
     }
 }

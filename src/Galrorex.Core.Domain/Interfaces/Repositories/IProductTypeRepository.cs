@@ -1,0 +1,8 @@
+using CORE.Domain.Entities;
+
+namespace CORE.Domain.Interfaces.Repositories
+{
+    public interface IProductTypeRepository : IBaseRepository<ProductType>
+    {
+    }
+}
