@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ServiceModel;
 using CORE.Domain.Entities;
 using CORE.Domain.Interfaces.Repositories;
@@ -93,6 +94,28 @@ namespace Galrorex.Core.Domain.Tests
             erro = Assert.Throws<FaultException>(() => service.Delete(3));
             Assert.Equal("Não é possível excluir esta loja pois existe funcionário vinculado a ela!", erro.Message);
             repository.Verify(r => r.Delete(It.IsAny<Loja>()), Times.Never());
+        }
+
+        [Fact]
+        public void DocumentoService_CriaComOsValoresPadrao()
+        {
+            var repository = new Mock<IDocumentoRepository>();
+            IDocumentoService service = new DocumentoService(repository.Object);
+            var documento = new Documento { Descricao = "RG", IdFuncionario = 1, DateModified = DateTime.Now };
+            repository.Setup(r => r.Create(documento)).Returns(3);
+
+            Assert.Equal(3, service.Create(documento));
+            Assert.True(documento.FlActive);
+            Assert.Null(documento.DateModified);
+            Assert.NotEqual(default(DateTime), documento.CreateDate);
+        }
+
+        [Fact]
+        public void ListasFixasDeSexoETipoDeConta()
+        {
+            Assert.Equal(new[] { "Feminino", "Masculino" }, Sexo.Get().Select(s => s.Nome));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, TipoConta.Get().Select(t => t.IdTipoConta));
+            Assert.Equal("Conta Universitária", TipoConta.Get()[3].Nome);
         }
     }
 }
