@@ -35,7 +35,7 @@ namespace Galrorex.Core.Domain.Tests
             _userRepository.Setup(r => r.Create(user)).Returns(1);
 
             Assert.Equal(1, UserService().Create(user));
-            _userRepository.Verify(r => r.Create(It.Is<User>(u => u.FlActive == true && u.CreateDate > DateTime.MinValue)));
+            _userRepository.Verify(r => r.Create(It.Is<User>(u => u.FlActive == true && u.CreateDate > DateTime.MinValue && u.Profile == null)));
 
             var outro = new User { Name = "Outra", Login = "ana", Email = "outra@x", Document = "2" };
             _userRepository.Setup(r => r.ValidateCreate(outro)).Returns(user);
