@@ -39,12 +39,12 @@ namespace CORE.Domain.Service
 
         public void Delete(int Id)
         {
-            var lojaResult = _CargoRepository.GetById(Id);
-            if (_CargoRepository.ValidateDelete(lojaResult))
+            var cargoResult = _CargoRepository.GetById(Id);
+            if (_CargoRepository.ValidateDelete(cargoResult))
                 throw new FaultException("Não é possível excluir este cargo pois existe funcionário vinculado a ele!");
             else
-                if (lojaResult != null && lojaResult.IdCargo == Id)
-                _CargoRepository.Delete(lojaResult);
+                if (cargoResult != null && cargoResult.IdCargo == Id)
+                _CargoRepository.Delete(cargoResult);
             else
                 throw new Exception("Pendente");
         }

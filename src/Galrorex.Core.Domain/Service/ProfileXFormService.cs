@@ -46,10 +46,10 @@ namespace CORE.Domain.Service
 
         void IProfileXFormService.Delete(int id)
         {
-            var productTypeResult = _profileXFormRepository.GetProfileFormById(id);
-            if (productTypeResult != null && productTypeResult.IdProfileXForm == id)
+            var profileFormResult = _profileXFormRepository.GetProfileFormById(id);
+            if (profileFormResult != null && profileFormResult.IdProfileXForm == id)
             {
-                _profileXFormRepository.Delete(productTypeResult);
+                _profileXFormRepository.Delete(profileFormResult);
             }
             else
             {
