@@ -20,12 +20,12 @@ namespace CORE.Domain.Service
             return _CargoRepository.GetById(id);
         }
 
-        public System.Collections.Generic.List<Cargo> Get()
+        public List<Cargo> Get()
         {
             return _CargoRepository.Get();
         }
 
-        public System.Collections.Generic.List<Cargo> Get(Cargo Cargo)
+        public List<Cargo> Get(Cargo Cargo)
         {
             return _CargoRepository.Get(Cargo);
         }

@@ -2,6 +2,7 @@ using CORE.Domain.Entities;
 using CORE.Domain.Interfaces.Repositories;
 using CORE.Domain.Interfaces.Services;
 using System;
+using System.Collections.Generic;
 
 namespace CORE.Domain.Service
 {
@@ -18,12 +19,12 @@ namespace CORE.Domain.Service
             return _DocumentoRepository.GetById(id);
         }
 
-        public System.Collections.Generic.List<Documento> Get()
+        public List<Documento> Get()
         {
             return _DocumentoRepository.Get();
         }
 
-        public System.Collections.Generic.List<Documento> Get(Documento Documento)
+        public List<Documento> Get(Documento Documento)
         {
             return _DocumentoRepository.Get(Documento);
         }

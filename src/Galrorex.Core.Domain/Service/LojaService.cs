@@ -2,6 +2,7 @@ using CORE.Domain.Entities;
 using CORE.Domain.Interfaces.Repositories;
 using CORE.Domain.Interfaces.Services;
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 
 namespace CORE.Domain.Service
@@ -19,12 +20,12 @@ namespace CORE.Domain.Service
             return _LojaRepository.GetById(id);
         }
 
-        public System.Collections.Generic.List<Loja> Get()
+        public List<Loja> Get()
         {
             return _LojaRepository.Get();
         }
 
-        public System.Collections.Generic.List<Loja> Get(Loja Loja)
+        public List<Loja> Get(Loja Loja)
         {
             return _LojaRepository.Get(Loja);
         }

@@ -2,6 +2,7 @@ using CORE.Domain.Entities;
 using CORE.Domain.Interfaces.Repositories;
 using CORE.Domain.Interfaces.Services;
 using System;
+using System.Collections.Generic;
 
 namespace CORE.Domain.Service
 {
@@ -26,12 +27,12 @@ namespace CORE.Domain.Service
             return _userRepository.GetById(idUser);
         }
 
-        public System.Collections.Generic.List<User> Get()
+        public List<User> Get()
         {
             return _userRepository.Get();
         }
 
-        public System.Collections.Generic.List<User> Get(User user)
+        public List<User> Get(User user)
         {
             return _userRepository.Get(user);
         }
